@@ -1,0 +1,10 @@
+namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
+{
+    partial class ActiveCNX
+    {
+        private class StateObject
+        {
+            public byte[] buffer = new byte[BUFFER_SIZE];
+        }
+    }
+}
