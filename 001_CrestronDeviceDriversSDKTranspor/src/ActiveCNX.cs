@@ -2262,9 +2262,10 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 						}
 						System.Text.Encoding encodingSerial = (m_boolSupportsUnicode ? UnicodeEncoding : AsciiEncoding);
 						iSubtract = m_iMaxLength - iJoinOffset - 8;
+						byte[] ByteArray;
 						do
 						{
-							byte[] ByteArray = encodingSerial.GetBytes(strValue);
+							ByteArray = encodingSerial.GetBytes(strValue);
 							int iSerialLength = ByteArray.Length;
 							if(iSerialLength >= iSubtract)
 							{
@@ -2437,9 +2438,10 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 						int iJoinOffset = (strSlot.Equals("0") ? 0 : strbSlots.Length * 4);
 						int iSubtract = m_iMaxLength - iJoinOffset - 8;
 						System.Text.Encoding encodingSerial = (m_boolSupportsUnicode ? UnicodeEncoding : AsciiEncoding);
+						byte[] ByteArray;
 						do
 						{
-							byte[] ByteArray = encodingSerial.GetBytes(strValue);
+							ByteArray = encodingSerial.GetBytes(strValue);
 							int iSerialLength = ByteArray.Length;
 							if(iSerialLength >= iSubtract)
 							{

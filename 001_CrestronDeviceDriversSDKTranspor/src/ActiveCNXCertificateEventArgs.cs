@@ -1,3 +1,5 @@
+using System;
+
 namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 {
 	/// <summary>
@@ -9,4 +11,19 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 		string VerificationResults { get; }
 	}
 	public delegate void ActiveCNXCertificateEventHandler(object sender, ActiveCNXCertificateEventArgs e);
+
+	public class ActiveCNXCertificateEventArgs : EventArgs, IActiveCNXCertificateEventArgs
+	{
+		private readonly string m_strCertificate;
+		private readonly string m_strVerificationResults;
+
+		public ActiveCNXCertificateEventArgs(string strCertificate, string strVerificationResults)
+		{
+			m_strCertificate = strCertificate;
+			m_strVerificationResults = strVerificationResults;
+		}
+
+		public string Certificate { get { return m_strCertificate; } }
+		public string VerificationResults { get { return m_strVerificationResults; } }
+	}
 }

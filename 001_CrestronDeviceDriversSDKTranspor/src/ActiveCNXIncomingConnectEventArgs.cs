@@ -1,3 +1,5 @@
+using System;
+
 namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 {
 	/// <summary>
@@ -8,4 +10,19 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 		string AddressFrom { get; }
 	}
 	public delegate void ActiveCNXIncomingConnectEventHandler(object sender, ActiveCNXIncomingConnectEventArgs e);
+
+	public class ActiveCNXIncomingConnectEventArgs : EventArgs, IActiveCNXIncomingConnectEventArgs
+	{
+		private readonly System.Net.IPAddress m_AddressFrom;
+		private readonly int m_iIPID;
+
+		public ActiveCNXIncomingConnectEventArgs(System.Net.IPAddress addressFrom, int iIPID)
+		{
+			m_AddressFrom = addressFrom;
+			m_iIPID = iIPID;
+		}
+
+		public string AddressFrom { get { return m_AddressFrom.ToString(); } }
+		public int IPID { get { return m_iIPID; } }
+	}
 }

@@ -133,6 +133,44 @@ namespace Crestron.DeviceDrivers.NonSandboxed.Authentication
     }
 
     /// <summary>
+    /// libc's struct passwd, as getpwnam returns it on Linux.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
+    internal class SystemAccountInfo
+    {
+        public string UserName;
+        public string Password;
+        public int UserId;
+        public int GroupId;
+        public string Gecos;
+        public string HomeDirectory;
+        public string Shell;
+    }
+
+    /// <summary>
+    /// libc's struct group, as getgrgid returns it on Linux. Members points to a null-terminated
+    /// array of member names.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
+    internal class SystemGroup
+    {
+        public string GroupName;
+        public string Password;
+        public int GroupId;
+        public IntPtr Members;
+    }
+
+    /// <summary>
+    /// libpam's struct pam_conv: the conversation callback and the pointer handed back to it.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
+    internal class PamConv
+    {
+        public ConvCallback Conversation;
+        public IntPtr AppDataPtr;
+    }
+
+    /// <summary>
     /// This is the signature libpam calls to pose messages. The delegate must not be
     /// garbage-collected while PAM holds it.
     /// </summary>
