@@ -2062,7 +2062,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 						{
 							bDigitalData[6 + iJoin2] = (byte)CIPSignalType.SIGNAL_DIGITAL_REQ;
 							bDigitalData[7 + iJoin2] = (byte)((iJoin - 1) % 0x0100);
-							bDigitalData[8 + iJoin2] = (byte)((iJoin / 0x0100) | (boolValue ? 0x00 : 0x80));
+							bDigitalData[8 + iJoin2] = (byte)(((iJoin - 1) / 0x0100) | (boolValue ? 0x00 : 0x80));
 						}
 						else
 						{
@@ -2133,7 +2133,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 
 				        bAnalogData[0] = (byte)CIPPacketType.CIP_Data; // Data Packet
 				        bAnalogData[1] = 0x00; // High order length bit
-				        bAnalogData[2] = 0x07; // Low order length bit - not including the first 3 bytes
+				        bAnalogData[2] = (byte)(7 + iOffset); // Low order length bit - not including the first 3 bytes
 				        bAnalogData[3] = (byte)(m_lHandle/0x0100); // High order handle bit
 				        bAnalogData[4] = (byte)(m_lHandle%0x0100); // Low order handle bit
 				        bAnalogData[5] = (byte)(4 + iOffset); // Length of data
@@ -2145,7 +2145,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 				        }
 				        bAnalogData[6 + iOffset] = 0x01; // Analog signal code
 
-				        bAnalogData[7 + iOffset] = (byte)(iJoin%0x0100); // Low order join bit - no high order join bit
+				        bAnalogData[7 + iOffset] = (byte)((iJoin - 1)%0x0100); // Low order join bit - no high order join bit
 
 				        bAnalogData[8 + iOffset] = (byte)(iValue/0x0100); // High order value bit
 				        bAnalogData[9 + iOffset] = (byte)(iValue%0x0100); // Low order value bit
@@ -2210,7 +2210,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 
 						bAnalogData [0] = (byte)CIPPacketType.CIP_Data;  // Data Packet
 						bAnalogData [1] = 0x00;  // High order length bit
-						bAnalogData [2] = 0x07;  // Low order length bit - not including the first 3 bytes
+						bAnalogData [2] = (byte)(7 + iOffset);  // Low order length bit - not including the first 3 bytes
 						bAnalogData [3] = (byte)(m_lHandle / 0x0100);     // High order handle bit
 						bAnalogData [4] = (byte)(m_lHandle % 0x0100);     // Low order handle bit
 						bAnalogData [5] = (byte)(4 + iOffset);     // Length of data
@@ -2228,7 +2228,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 							else
 							{
 								bAnalogData[6 + iJoin2] = (byte)CIPSignalType.SIGNALDATA_SLOT_COMPLEX;
-								bAnalogData[7 + iJoin2] = (byte)Convert.ToInt32(strbSlots[iSlotIndex]);
+								bAnalogData[7 + iJoin2] = (byte)Convert.ToInt32(strbSlots[strbSlots.Length - 1 - iSlotIndex]);
 								bAnalogData[8 + iJoin2] = (byte)((iSlotIndex * 3) + 4);
 								iSlotIndex++;
 							}
@@ -2382,8 +2382,8 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 				        byte[] bSerialData = new byte[8 + iSerialLength + iJoinOffset];
 
 				        bSerialData[0] = (byte)CIPPacketType.CIP_Data; // Data Packet
-				        bSerialData[1] = (byte)((iSerialLength + 5)/0x0100); // High order length bit
-				        bSerialData[2] = (byte)((iSerialLength + 5)%0x0100);
+				        bSerialData[1] = (byte)((iSerialLength + 5 + iJoinOffset)/0x0100); // High order length bit
+				        bSerialData[2] = (byte)((iSerialLength + 5 + iJoinOffset)%0x0100);
 				            // Low order length bit - not including the first 3 bytes
 				        bSerialData[3] = (byte)(m_lHandle/0x0100); // High order handle bit
 				        bSerialData[4] = (byte)(m_lHandle%0x0100);
@@ -2536,7 +2536,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 				            else
 				            {
 				                bSerialData[6 + iJoin2] = (byte)CIPSignalType.SIGNALDATA_SLOT_COMPLEX;
-				                bSerialData[7 + iJoin2] = (byte)Convert.ToInt32(strbSlots[iSlotIndex]);
+				                bSerialData[7 + iJoin2] = (byte)Convert.ToInt32(strbSlots[strbSlots.Length - 1 - iSlotIndex]);
 				                bSerialData[8 + iJoin2] = (byte)(iSerialLength + 4 + (iSlotIndex*3));
 				                iSlotIndex++;
 				            }
@@ -2567,8 +2567,8 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 				        byte[] bSerialData = new byte[8 + iSerialLength + iJoinOffset];
 
 				        bSerialData[0] = (byte)CIPPacketType.CIP_Data; // Data Packet
-				        bSerialData[1] = (byte)((iSerialLength + 5)/0x0100); // High order length bit
-				        bSerialData[2] = (byte)((iSerialLength + 5)%0x0100);
+				        bSerialData[1] = (byte)((iSerialLength + 5 + iJoinOffset)/0x0100); // High order length bit
+				        bSerialData[2] = (byte)((iSerialLength + 5 + iJoinOffset)%0x0100);
 				        // Low order length bit - not including the first 3 bytes
 				        bSerialData[3] = (byte)(m_lHandle/0x0100); // High order handle bit
 				        bSerialData[4] = (byte)(m_lHandle%0x0100);
@@ -2589,7 +2589,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 				            else
 				            {
 				                bSerialData[6 + iJoin2] = (byte)CIPSignalType.SIGNALDATA_SLOT_COMPLEX;
-				                bSerialData[7 + iJoin2] = (byte)Convert.ToInt32(strbSlots[iSlotIndex]);
+				                bSerialData[7 + iJoin2] = (byte)Convert.ToInt32(strbSlots[strbSlots.Length - 1 - iSlotIndex]);
 				                bSerialData[8 + iJoin2] = (byte)(iSerialLength + 2 + (iSlotIndex*3));
 				                iSlotIndex++;
 				            }
@@ -3052,7 +3052,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 
 					bDigitalData [0] = (byte)CIPPacketType.CIP_Data;  // Data Packet
 					bDigitalData [1] = 0x00;  // High order length bit
-					bDigitalData [2] = 0x06;  // Low order length bit - not including the first 3 bytes
+					bDigitalData [2] = (byte)(6 + iOffset);  // Low order length bit - not including the first 3 bytes
 					bDigitalData [3] = (byte)(m_lHandle / 0x0100);     // High order handle bit
 					bDigitalData [4] = (byte)(m_lHandle % 0x0100);     // Low order handle bit
 					bDigitalData [5] = (byte)(3 + iOffset);     // Length of data

@@ -8,6 +8,7 @@ using System.Security.Authentication;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 {
@@ -195,7 +196,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
                 {
                     if (m_queueWrite.Count > 0 && m_queueWrite.TryDequeue(out qi) && qi != null)
                     {
-						iResult = m_sslSocketStream.BeginWrite(qi.m_byteArray, qi.m_iOffset, qi.m_iSize,
+						iResult = ToAsyncResult(m_sslSocketStream.WriteAsync(qi.m_byteArray, qi.m_iOffset, qi.m_iSize),
 							qi.m_asyncCallback, qi.m_state);
                     }
                     else
@@ -217,6 +218,24 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
                 return iResult;
             }
 
+            /// <summary>
+            /// The TLS stream is read and written through its task methods: Stream's own
+            /// BeginRead/BeginWrite, which Mono's SslStream keeps, run one operation at a time, so a
+            /// pending read held back every send and a send's callback deadlocked the next read.
+            /// </summary>
+            private static IAsyncResult ToAsyncResult(Task task, AsyncCallback asyncCallback, object state)
+            {
+                var completion = new TaskCompletionSource<object>(state);
+                task.ContinueWith(t =>
+                {
+                    if (t.IsFaulted) completion.TrySetException(t.Exception.InnerExceptions);
+                    else if (t.IsCanceled) completion.TrySetCanceled();
+                    else completion.TrySetResult(t is Task<int> ? (object)((Task<int>)t).Result : null);
+                    if (asyncCallback != null) asyncCallback(completion.Task);
+                }, TaskScheduler.Default);
+                return completion.Task;
+            }
+
             internal IAsyncResult BeginReceive(byte[] byteArray, int iOffset, int iSize, SocketFlags socketFlags,
                 AsyncCallback asyncCallback, object state)
             {
@@ -225,7 +244,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
                 {
                     if (m_bUseSSL)
                     {
-                        m_sslSocketStream.BeginRead(byteArray, iOffset, iSize, asyncCallback, state);
+                        iResult = ToAsyncResult(m_sslSocketStream.ReadAsync(byteArray, iOffset, iSize), asyncCallback, state);
                     }
                     else
                     {
@@ -249,7 +268,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
                 {
                     if (m_bUseSSL)
                     {
-                        iCount = m_sslSocketStream.EndRead(ar);
+                        iCount = (int)((Task<object>)ar).GetAwaiter().GetResult();
                     }
                     else
                     {
@@ -275,7 +294,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
                     if (m_bUseSSL)
                     {
                         iCount = (int)ar.AsyncState;
-						m_sslSocketStream.EndWrite(ar);
+						((Task<object>)ar).GetAwaiter().GetResult();
                     }
                     else
                     {
