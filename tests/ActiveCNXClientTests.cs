@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Threading;
 using CipStandIns;
@@ -233,7 +232,7 @@ public class ActiveCNXClientTests
     [Fact]
     public void OverTlsTheCertificateIsReportedAndJoinsFlow()
     {
-        var processor = new ProcessorStandIn { CertificateFile = Path.Combine(Path.GetDirectoryName(typeof(ClientSession).Assembly.Location), "test-cert.pfx"), CertificatePassword = "test" };
+        var processor = new ProcessorStandIn { CertificateFile = Lines.TestCertificate, CertificatePassword = "test" };
         using (var session = new ClientSession(processor).Connect(tls: true))
         {
             var cert = session.Event("cert");

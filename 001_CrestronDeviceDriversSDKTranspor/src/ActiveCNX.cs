@@ -478,6 +478,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 
 						if (CanCloseSocket)
 						{
+							killConnection();
 							SendDisconnectEvent(new ActiveCNXConnectionEventArgs(false, -1, "Closing socket as directed."));
 						}
 					}
@@ -1630,6 +1631,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
                         m_boolSupportsExtendedLength = false;
                         m_boolSupportsUnicode = false;
                         m_bRespondToProgramReady = true;
+                        CanCloseSocket = false;
 
                         m_iMaxLength = 256;
                         m_strUserName = strUserName;

@@ -1,16 +1,22 @@
-// The transport's example. Client mode connects an ActiveCNX to a control processor, prints every
-// event and turns standard-input lines into ActiveCNX calls:
+// The transport's example. Client mode connects an ActiveCNX to a control processor; server mode
+// listens for devices and wraps each accepted socket in an ActiveCNX. Both print every event and
+// turn standard-input lines into ActiveCNX calls (in server mode on the newest connection):
 //   d [SLOT] JOIN 0|1   a [SLOT] JOIN VALUE   s [SLOT] JOIN TEXT   rd [SLOT] JOIN on|off
-//   update   disconnect   status
+//   update   disconnect   status   ready (program ready)   redirect HOST PORT [tls]
 // A SLOT with a dot (3.2) uses the dotted-path overloads, a plain number (3) the int-slot ones.
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
 using Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX;
 
 static class Program
 {
-    const string Usage = "client HOST IPID(hex) PORT [--tls] [--user NAME --password WORD] [--trace]";
+    const string Usage = "client HOST IPID(hex) PORT [--tls] [--user NAME --password WORD] [--trace]\n" +
+        "   or: server PORT [--tls CERT.pfx [--cert-password P]] [--refuse] [--trace]";
+    static ActiveCNX current;
 
     static string Option(string[] args, string name, string otherwise)
     {
@@ -69,6 +75,8 @@ static class Program
                 break;
             case "update": cnx.UpdateRequest(); break;
             case "disconnect": cnx.Disconnect(); break;
+            case "ready": cnx.SendProgramReady(); break;
+            case "redirect": cnx.CreateFITCRedirectPacket(w[1], int.Parse(w[2]), w.Length > 3 && w[3] == "tls"); break;
             case "status":
                 Console.WriteLine("isConnected={0} digitals={1} analogs={2} serials={3}", cnx.isConnected,
                     cnx.NumberOfDigitalSignalsReceived, cnx.NumberOfAnalogSignalsReceived, cnx.NumberOfSerialSignalsReceived);
@@ -77,22 +85,59 @@ static class Program
         }
     }
 
+    /// <summary>
+    /// Accepts devices on a loopback port; each socket gets its own ActiveCNX, which answers the
+    /// device's connect packet with an accepting (or, with --refuse, a refusing) response.
+    /// </summary>
+    static void Serve(int port, string certificateFile, string certificatePassword, bool refuse, bool trace)
+    {
+        var certificate = certificateFile == null ? null : new X509Certificate2(certificateFile, certificatePassword);
+        var listener = new TcpListener(IPAddress.Loopback, port);
+        listener.Start();
+        Console.WriteLine("listening on 127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
+        while (true)
+        {
+            var socket = listener.AcceptSocket();
+            var cnx = new ActiveCNX(socket, 1000, 3000, 5, port, certificate != null, certificate, false);
+            Watch(cnx, trace);
+            cnx.onIncomingConnect += (s, e) =>
+            {
+                Console.WriteLine("onIncomingConnect from={0} ipid={1:X2} mac={2} host={3} manufacturer={4} model={5}",
+                    e.AddressFrom, e.IPID, cnx.m_MACAddress, cnx.m_DeviceHostName, cnx.m_MftID, cnx.m_ModelID);
+                cnx.CreateConnectionResponsePacket((byte)(refuse ? ConnectionResponseErrorCodes.CNX_EXCLUSIVE_DENY : ConnectionResponseErrorCodes.CNX_ACCEPTED));
+            };
+            cnx.onCIPIdentification += (s, e) => Console.WriteLine("onCIPIdentification ipid={0:X2} mac={1} host={2} slots={3} program={4}",
+                e.IPID, e.MACAddress, e.DeviceHostName, e.Slots, e.ProgramInstanceId);
+            cnx.InitiateReceive();
+            current = cnx;
+        }
+    }
+
     static int Main(string[] args)
     {
-        if (args.Length < 4 || args[0] != "client")
+        if (args.Length >= 2 && args[0] == "server")
+        {
+            var thread = new System.Threading.Thread(() => Serve(int.Parse(args[1]), Option(args, "--tls", null),
+                Option(args, "--cert-password", ""), args.Contains("--refuse"), args.Contains("--trace"))) { IsBackground = true };
+            thread.Start();
+        }
+        else if (args.Length >= 4 && args[0] == "client")
+        {
+            current = new ActiveCNX();
+            Watch(current, args.Contains("--trace"));
+            current.Connect(args[1], long.Parse(args[2], NumberStyles.HexNumber), Option(args, "--user", ""), Option(args, "--password", ""),
+                int.Parse(args[3]), args.Contains("--tls"), 1000, 3000);
+        }
+        else
         {
             Console.Error.WriteLine("usage: " + Usage);
             return 2;
         }
-        var cnx = new ActiveCNX();
-        Watch(cnx, args.Contains("--trace"));
-        cnx.Connect(args[1], long.Parse(args[2], NumberStyles.HexNumber), Option(args, "--user", ""), Option(args, "--password", ""),
-            int.Parse(args[3]), args.Contains("--tls"), 1000, 3000);
         for (string line; (line = Console.ReadLine()) != null; )
         {
             try
             {
-                if (line.Trim().Length > 0) Command(cnx, line.Trim());
+                if (line.Trim().Length > 0 && current != null) Command(current, line.Trim());
             }
             catch (Exception e) { Console.WriteLine("bad command: " + e.Message); }
         }
