@@ -3,7 +3,7 @@ using Crestron.Logos.SplusLibrary;
 using Crestron.Logos.SplusObjects;
 using Crestron.SimplSharp;
 
-namespace CrestronModule_ZALVOVIO
+namespace IxneVel
 {
     public partial class CrestronModuleClass_ZALVOVIO : Crestron.Logos.SplusObjects.SplusObject
     {

@@ -692,7 +692,7 @@ public void RIGHT_STOP_CallbackFn( object stateInfo )
             }
 
 /// <summary>
-/// Select has no release handler, so only the push reaches the driver.
+/// Select sends on push; its release handler sends the generic release.
 /// </summary>
 private object SELECT_OnPush_26(object __EventInfo__)
 {
@@ -710,8 +710,8 @@ private object SELECT_OnPush_26(object __EventInfo__)
 }
 
 /// <summary>
-/// Each keypad digit has its own push handler that passes its digit (0 to 9) as a ushort. Releases
-/// are not handled for the keypad.
+/// Each keypad digit has its own push handler that passes its digit (0 to 9) as a ushort. Each
+/// release sends the generic release.
 /// </summary>
 private object _0_OnPush_27(object __EventInfo__)
 {

@@ -830,8 +830,7 @@ private object A_OnPush_128 ( object __EventInfo__ )
     {
         Crestron.Logos.SplusObjects.SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         __context__.SourceCodeLine = 999;
-        // Letter keys send on push only and have no release handler here, so nothing stops a held
-        // letter key.
+        // Letter keys send on push; their release handlers send the generic release.
         SIMPLSHARPCOMPONENT . SimplLetterButton ( "A") ; 
         
     }
