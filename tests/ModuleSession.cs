@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Crestron.RAD.DeviceTypes.CableBox;
 using Crestron.Logos.SplusObjects;
 using IxneVel;
 
@@ -15,7 +18,7 @@ sealed class ModuleSession
     public readonly ConcurrentQueue<string> Errors = new ConcurrentQueue<string>();
     readonly ConcurrentDictionary<string, string> _latest = new ConcurrentDictionary<string, string>();
 
-    public ModuleSession(string transport = "Serial", int cloudReporting = 0, string uniqueId = "box")
+    public ModuleSession(string transport = "Serial", int cloudReporting = 0, string uniqueId = "box", int useDefaultDirectory = 1)
     {
         Module.OutputChanged += (kind, join, value) =>
         {
@@ -28,7 +31,7 @@ sealed class ModuleSession
         {
             { Module.JoinOf("Parameter", "UNIQUEID"), uniqueId },
             { Module.JoinOf("Parameter", "TRANSPORT"), transport },
-            { Module.JoinOf("Parameter", "USEDEFAULTDIRECTORY"), 1 },
+            { Module.JoinOf("Parameter", "USEDEFAULTDIRECTORY"), useDefaultDirectory },
             { Module.JoinOf("Parameter", "ENABLEXIOCLOUDREPORTING"), cloudReporting },
         });
     }
@@ -53,6 +56,24 @@ sealed class ModuleSession
     public void Analog(string name, ushort value) { Module.SetAnalog(Module.JoinOf("AnalogSerialInput", name), value); }
 
     public void String(string name, string value) { Module.SetString(Module.JoinOf("AnalogSerialInput", name), value); }
+
+    /// <summary>
+    /// A driver file made from the sample, each given line replacing the sample's line with the
+    /// same key or, for a key the sample lacks or repeats, added.
+    /// </summary>
+    public static string Driver(params string[] lines)
+    {
+        var sample = File.ReadAllLines(Path.Combine(SimplCableBox.DefaultDirectory, "SampleCableBox.driver")).ToList();
+        foreach (var line in lines)
+        {
+            int at = sample.FindIndex(l => l.Split('=')[0].Trim() == line.Split('=')[0].Trim() && !l.StartsWith("Attribute") && !l.StartsWith("Custom"));
+            if (at >= 0) sample[at] = line;
+            else sample.Add(line);
+        }
+        var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".driver");
+        File.WriteAllLines(path, sample);
+        return path;
+    }
 
     public string Latest(string name)
     {
