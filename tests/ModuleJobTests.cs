@@ -10,22 +10,26 @@ using Xunit;
 
 public class ModuleJobTests
 {
-    static void PushSends(ModuleSession session, string input, string command)
+    /// <summary>Each "INPUT|COMMAND": the push sends the command, the release the driver's release.</summary>
+    static ModuleSession PushesSend(params string[] keys)
     {
-        session.Digital(input, true);
-        Assert.Equal("TX=" + command + "\r", session.Outputs.Take("TX"));
-        session.Digital(input, false);
-        Assert.Equal("TX=KEY RELEASE\r", session.Outputs.Take("TX"));
+        var session = new ModuleSession().Load();
+        foreach (var key in keys)
+        {
+            session.Digital(key.Split('|')[0], true);
+            Assert.Equal("TX=" + key.Split('|')[1] + "\r", session.Outputs.Take("TX"));
+            session.Digital(key.Split('|')[0], false);
+            Assert.Equal("TX=KEY RELEASE\r", session.Outputs.Take("TX"));
+        }
+        return session;
     }
 
     [Fact]
     public void NavigationAndKeypadKeysSendTheirCommandsAndArrowsReleaseLateUnlessCancelled()
     {
-        var session = new ModuleSession().Load();
-        foreach (var key in new[] { "SELECT|KEY SELECT", "_0|KEY 0", "_9|KEY 9", "KEYPADPOUND|KEY POUND", "KEYPADASTERISK|KEY STAR",
+        var session = PushesSend("SELECT|KEY SELECT", "_0|KEY 0", "_9|KEY 9", "KEYPADPOUND|KEY POUND", "KEYPADASTERISK|KEY STAR",
             "KEYPADBACKSPACE|KEY BACKSPACE", "PERIOD|KEY PERIOD", "DASH|KEY DASH", "ENTER|KEY ENTER", "CLEAR|KEY CLEAR",
-            "EXIT|KEY EXIT", "HOME|KEY HOME", "MENU|KEY MENU" })
-            PushSends(session, key.Split('|')[0], key.Split('|')[1]);
+            "EXIT|KEY EXIT", "HOME|KEY HOME", "MENU|KEY MENU");
 
         session.Digital("UPARROW", true);
         Assert.Equal("TX=KEY UP\r", session.Outputs.Take("TX"));
@@ -47,22 +51,18 @@ public class ModuleJobTests
     [Fact]
     public void TransportAndDvrKeysSendTheirCommands()
     {
-        var session = new ModuleSession().Load();
-        foreach (var key in new[] { "DVR|KEY DVR", "LIVE|KEY LIVE", "RECORD|KEY RECORD", "SPEEDSLOW|KEY SLOW", "FORWARDSCAN|KEY FFWD",
+        PushesSend("DVR|KEY DVR", "LIVE|KEY LIVE", "RECORD|KEY RECORD", "SPEEDSLOW|KEY SLOW", "FORWARDSCAN|KEY FFWD",
             "REVERSESCAN|KEY REW", "PLAY|KEY PLAY", "PAUSE|KEY PAUSE", "STOP|KEY STOP", "FORWARDSKIP|KEY SKIPFWD",
             "REVERSESKIP|KEY SKIPBACK", "REPEAT|KEY REPEAT", "RETURNCOMMAND|KEY RETURN", "BACK|KEY BACK", "PLAYPAUSE|KEY PLAYPAUSE",
-            "OPTIONS|KEY OPTIONS" })
-            PushSends(session, key.Split('|')[0], key.Split('|')[1]);
+            "OPTIONS|KEY OPTIONS");
     }
 
     [Fact]
     public void CableBoxKeysSendTheirCommands()
     {
-        var session = new ModuleSession().Load();
-        foreach (var key in new[] { "A|KEY A", "B|KEY B", "C|KEY C", "D|KEY D", "RED|KEY RED", "GREEN|KEY GREEN", "BLUE|KEY BLUE",
+        PushesSend("A|KEY A", "B|KEY B", "C|KEY C", "D|KEY D", "RED|KEY RED", "GREEN|KEY GREEN", "BLUE|KEY BLUE",
             "YELLOW|KEY YELLOW", "FAVORITE|KEY FAV", "INFO|KEY INFO", "LAST|KEY LAST", "REPLAY|KEY REPLAY", "THUMBSUP|KEY THUMBSUP",
-            "THUMBSDOWN|KEY THUMBSDOWN", "ONDEMAND|KEY ONDEMAND" })
-            PushSends(session, key.Split('|')[0], key.Split('|')[1]);
+            "THUMBSDOWN|KEY THUMBSDOWN", "ONDEMAND|KEY ONDEMAND");
     }
 
     [Fact]
@@ -92,7 +92,9 @@ public class ModuleJobTests
         session.Digital("PAGEDOWN", false);
         Assert.Equal("TX=PAGE DOWN\r", session.Outputs.Take("TX"));
         Assert.Equal("TX=KEY RELEASE\r", session.Outputs.Take("TX"));
-        PushSends(session, "GUIDE", "KEY GUIDE");
+        session.Push("GUIDE");
+        Assert.Equal("TX=KEY GUIDE\r", session.Outputs.Take("TX"));
+        Assert.Equal("TX=KEY RELEASE\r", session.Outputs.Take("TX"));
         session.String("RX", "CH=205\r");
         Assert.Equal("CHANNEL_F=205", session.Outputs.Take("CHANNEL_F=205"));
     }
