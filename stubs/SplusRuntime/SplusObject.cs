@@ -159,8 +159,8 @@ namespace Crestron.Logos.SplusObjects
         protected void CreateWait(string name, int hundredths, WaitFunction callback)
         {
             var wait = new Wait(this, callback);
-            lock (_waits) _waits.Add(wait);
             wait.Start(hundredths * 10);
+            lock (_waits) _waits.Add(wait);
         }
 
         protected void CancelAllWait()
