@@ -606,8 +606,8 @@ namespace Crestron.RAD.DeviceTypes.CableBox
                 volume = _volume;
                 channel = _channel;
                 connected = (ushort)(_connected ? 1 : 0);
+                Raise(CableBoxStatusUpdated, d => d(power, warming, cooling, muted, volume, channel, connected));
             }
-            Raise(CableBoxStatusUpdated, d => d(power, warming, cooling, muted, volume, channel, connected));
         }
         #endregion
 
