@@ -595,19 +595,9 @@ namespace Crestron.RAD.DeviceTypes.CableBox
 
         void Status()
         {
-            ushort power, warming, cooling, muted, volume, connected;
-            string channel;
             lock (_lock)
-            {
-                power = (ushort)(_power ? 1 : 0);
-                warming = (ushort)(_warming ? 1 : 0);
-                cooling = (ushort)(_cooling ? 1 : 0);
-                muted = (ushort)(_muted ? 1 : 0);
-                volume = _volume;
-                channel = _channel;
-                connected = (ushort)(_connected ? 1 : 0);
-                Raise(CableBoxStatusUpdated, d => d(power, warming, cooling, muted, volume, channel, connected));
-            }
+                Raise(CableBoxStatusUpdated, d => d((ushort)(_power ? 1 : 0), (ushort)(_warming ? 1 : 0), (ushort)(_cooling ? 1 : 0),
+                    (ushort)(_muted ? 1 : 0), _volume, _channel, (ushort)(_connected ? 1 : 0)));
         }
         #endregion
 
