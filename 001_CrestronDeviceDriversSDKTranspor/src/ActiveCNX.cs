@@ -2726,7 +2726,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 				(m_boolSupportsHeartBeat ? CONNECTRESPONSE_FLAG_SUPPORT_HEARTBEAT : 0) +
 				bFlags);
 
-			m_SecureSocket.BeginSend(bCreateConnect, 0, bCreateConnect.Length,
+			IAsyncResult responseSent = m_SecureSocket.BeginSend(bCreateConnect, 0, bCreateConnect.Length,
 					           SocketFlags.None, new AsyncCallback(OnDataSent), null);
 
             if (response == (byte)ConnectionResponseErrorCodes.CNX_ACCEPTED)
@@ -2770,7 +2770,13 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 
                     onDisconnect.BeginInvoke(this, new ActiveCNXConnectionEventArgs(false, 0, errorReason), null, null);
                 }
-                killConnection();
+                lock (m_lockObject)
+                {
+                    // Close only once the refusal has left, so the device is told why.
+                    if (responseSent != null)
+                        responseSent.AsyncWaitHandle.WaitOne();
+                    killConnection();
+                }
             }
 		}
 
