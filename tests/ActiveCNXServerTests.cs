@@ -32,6 +32,8 @@ public class ActiveCNXServerTests
             Assert.Equal("serial 0 5 Ascii from device", session.Event("serial"));
             Assert.True(session.Cnx.SendAnalog("3.2", 300, 4000));
             Assert.Equal("join analog slot=3.2 join=300 4000", session.Printed("join"));
+            session.Cnx.SendProgramReady();
+            Assert.Equal("program ready status=2", session.Printed("program ready"));
         }
     }
 
@@ -67,13 +69,12 @@ public class ActiveCNXServerTests
     }
 
     [Fact]
-    public void ProgramReadyAndARedirectReachTheDeviceAndTheRedirectCloses()
+    public void ARedirectReachesAnUnansweredDeviceAndCloses()
     {
         using (var session = new DeviceSession())
         {
-            Accept(session);
-            session.Cnx.SendProgramReady();
-            Assert.Equal("program ready status=2", session.Printed("program ready"));
+            session.Device.SendConnect();
+            session.Event("incoming");
             session.Cnx.CreateFITCRedirectPacket("other.example", 41796, true);
             Assert.Equal("redirect server=other.example port=41796 tls=1", session.Printed("redirect"));
             session.Printed("closed");

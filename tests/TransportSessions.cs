@@ -97,13 +97,14 @@ sealed class DeviceSession : IDisposable
     public DeviceSession(bool tls = false)
     {
         Device.Printed += _printed.Add;
+        var certificate = tls ? new X509Certificate2(Lines.TestCertificate, "test") : null;
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         int port = ((IPEndPoint)listener.LocalEndpoint).Port;
         var connecting = Task.Run(() => Device.Connect("127.0.0.1", port, tls));
         var socket = listener.AcceptSocket();
         listener.Stop();
-        Cnx = new ActiveCNX(socket, 500, 2000, 5, port, tls, tls ? new X509Certificate2(Lines.TestCertificate, "test") : null, false);
+        Cnx = new ActiveCNX(socket, 500, 2000, 5, port, tls, certificate, false);
         connecting.Wait();
         _events = Lines.Of(Cnx);
         Cnx.InitiateReceive();
