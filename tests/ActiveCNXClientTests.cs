@@ -53,9 +53,13 @@ public class ActiveCNXClientTests
         using (var session = new ClientSession())
         {
             session.Processor.Dispose();
+            var handled = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            session.Cnx.onError += (s, e) => { handled.Enqueue(e.ErrorMessage); throw new System.InvalidOperationException("handler"); };
             session.Connect();
             Assert.StartsWith("error -1 ", session.Event("error"));
             Assert.False(session.Cnx.isConnected);
+            session.Event("error -1 Connection refused");
+            Assert.DoesNotContain(handled, message => message.Contains("InvalidOperationException"));
         }
     }
 
@@ -159,7 +163,7 @@ public class ActiveCNXClientTests
             processor.SendSerial("m", "3.2", 12, "multi");
             processor.SendSerial("u", "0", 13, "ÄÖ");
             processor.SendSerial("x", "5", 14, "extended");
-            processor.SendSerial("i", "0", 16, "indirect");
+            processor.SendSerial("i", "0", 16, "indirect\r\n17|second");
             Assert.Equal("digital 3.2 300 True", session.Event("digital"));
             Assert.Equal("analog 0 9 77", session.Event("analog"));
             Assert.Equal("analog 4 9 1000", session.Event("analog"));
@@ -169,6 +173,7 @@ public class ActiveCNXClientTests
             Assert.Equal("serial 0 13 Unicode ÄÖ", session.Event("serial"));
             Assert.Equal("serial 5 14 Ascii extended", session.Event("serial"));
             Assert.Equal("serial 0 16 Ascii indirect", session.Event("serial"));
+            Assert.Equal("serial 0 17 Ascii second", session.Event("serial"));
             Assert.Equal(1, session.Cnx.NumberOfDigitalSignalsReceived);
             Assert.Equal(3, session.Cnx.NumberOfAnalogSignalsReceived);
             Assert.Equal(4, session.Cnx.NumberOfSerialSignalsReceived);

@@ -34,6 +34,8 @@ public class ActiveCNXServerTests
             Assert.Equal("join analog slot=3.2 join=300 4000", session.Printed("join"));
             session.Cnx.SendProgramReady();
             Assert.Equal("program ready status=2", session.Printed("program ready"));
+            session.Device.Dispose();
+            Assert.Equal("disconnect -1 Connection broken by Remote Server", session.Event("disconnect"));
         }
     }
 

@@ -231,7 +231,6 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
         public ActiveCNX(Socket socket, int iHeartBeatInterval, int iHeartBeatTimeOut, int iMaxHeartbeatTimeoutsPermitted,
             int Port, bool SSL, X509Certificate2 cert, bool bRequireTLS1_2) : this(socket, Port, SSL, cert)
 		{
-			bRequireTLS1_2 = false;
 			m_RequireTLS1_2 = bRequireTLS1_2;
             m_iHeartBeatInterval = iHeartBeatInterval;
             m_iHeartBeatTimeOutValue = iHeartBeatTimeOut;
@@ -684,7 +683,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 							                             state);
 						}
 					}
-					else if (!m_SecureSocket.Connected)
+					else
 					{
 						killConnection("OnDataReceive Killing Connection - Received zero byte length array", null);
 						if (onDisconnect != null)
@@ -1309,6 +1308,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 					}
 
 					SendSerialEvent(new ActiveCNXEventArgs(strSlot, iJoin, strbSerial.ToString(), "Ascii"));
+					strbSerial.Clear();
 					bIndex += 2;
 				}
 			}
@@ -3311,8 +3311,8 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 			}
 			catch(Exception e)
 			{
-				SendErrorEvent(new ActiveCNXErrorEventArgs(-1, string.Format("{0} encountered - message: {1}",
-					e.GetType().Name, e)));
+				// The error handler itself failed, so this goes to the trace and not back to it.
+				WriteTrace(string.Format("{0} encountered in onError - message: {1}", e.GetType().Name, e.Message), m_IPAddress, m_lIPID);
 			}
 		}
 
@@ -3402,8 +3402,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 			}
 			catch(Exception e)
 			{
-				SendErrorEvent(new ActiveCNXErrorEventArgs(-1, string.Format("{0} encountered - message: {1}",
-					e.GetType().Name, e.Message)));
+				WriteTrace(string.Format("{0} encountered in onError - message: {1}", e.GetType().Name, e.Message), m_IPAddress, m_lIPID);
 			}
 		}
 	}

@@ -305,7 +305,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 				catch (Exception e)
                 {
 					WriteTrace(
-						string.Format("{0} Encountered in EndSend - Message: {1}\nInner Exception: {2} - Message: {3}", e.GetType().Name, e.Message, e.InnerException.GetType().Name, e.InnerException.Message),
+						string.Format("{0} Encountered in EndSend - Message: {1}\nInner Exception: {2} - Message: {3}", e.GetType().Name, e.Message, e.InnerException?.GetType().Name, e.InnerException?.Message),
 						((IPEndPoint)(_socket.RemoteEndPoint)).Address, m_IPID);
 					throw;
                 }
