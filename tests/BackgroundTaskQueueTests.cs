@@ -60,6 +60,37 @@ public class BackgroundTaskQueueTests
     }
 
     [Fact]
+    public void AThrowingFailureOrCompletionHandlerLosesNoWork()
+    {
+        var queue = new BackgroundTaskQueue();
+        var started = new ManualResetEventSlim();
+        var release = new ManualResetEventSlim();
+        var ran = new List<string>();
+        var done = new ManualResetEventSlim();
+        bool queuedFromHandler = false;
+        queue.TasksCompleted += q =>
+        {
+            if (!queuedFromHandler)
+            {
+                queuedFromHandler = true;
+                queue.Queue(new Action(() => { ran.Add("queued by the completion handler"); done.Set(); }));
+            }
+            throw new InvalidOperationException("completion handler");
+        };
+
+        queue.Queue(new Action(() => { started.Set(); release.Wait(Timeout); }));
+        Assert.True(started.Wait(Timeout));
+        queue.QueueWithNotification(new Action(() => { throw new InvalidOperationException("work"); }), null,
+            new Action<Exception>(ex => { throw new InvalidOperationException("failure handler"); }));
+        queue.Queue(new Action(() => ran.Add("next in the batch")));
+        release.Set();
+
+        Assert.True(done.Wait(Timeout));
+        Assert.Equal(new[] { "next in the batch", "queued by the completion handler" }, ran);
+        queue.Dispose();
+    }
+
+    [Fact]
     public void CancelDropsQueuedWorkAndEveryLaterSubmission()
     {
         var queue = new BackgroundTaskQueue();
@@ -94,6 +125,25 @@ public class BackgroundTaskQueueTests
         queue.Queue(new Action(() => { second = Thread.CurrentThread; done.Set(); }));
         Assert.True(done.WaitOne(Timeout));
         Assert.NotSame(first, second);
+        queue.Dispose();
+    }
+
+    [Fact]
+    public void WorkSubmittedAsTheThreadTimesOutStillRuns()
+    {
+        var queue = new BackgroundTaskQueue { ThreadTimeout = TimeSpan.FromMilliseconds(1) };
+        var done = new AutoResetEvent(false);
+        var pause = new Random(1);
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+
+        for (int i = 0; i < 2000; i++)
+        {
+            queue.Queue(new Action(() => done.Set()));
+            Assert.True(done.WaitOne(Timeout), "submission " + i + " never ran");
+            // Lands the next submission anywhere around the thread's one-millisecond timeout.
+            var until = clock.Elapsed.TotalMilliseconds + pause.NextDouble() * 1.5;
+            while (clock.Elapsed.TotalMilliseconds < until) { }
+        }
         queue.Dispose();
     }
 }

@@ -49,7 +49,9 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
                         var newParams = Parameters.ToList();
                         newParams.Add(ex);
 
-                        OnFailed.DynamicInvoke(newParams.ToArray());
+                        // A failing handler has nowhere to report to; the batch goes on.
+                        try { OnFailed.DynamicInvoke(newParams.ToArray()); }
+                        catch (Exception) { }
                     }
                 }
                 finally
@@ -446,6 +448,13 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
                 {
                     if (_thread != null && _thread.ManagedThreadId == Thread.CurrentThread.ManagedThreadId)
                         _thread = null;
+                    // A task submitted after the last drain found this thread still alive, so it
+                    // gets a new thread, woken for it.
+                    if (tasks.Any())
+                    {
+                        StartThread();
+                        _notify.Set();
+                    }
                 }
             }
         }
