@@ -324,7 +324,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
                                 if (++m_iHeartbeatTimeoutsCounter >= m_iMaxHeartbeatTimeoutsPermitted)
 						        {
 						            killConnection();
-                                    SendDisconnectEvent(new ActiveCNXConnectionEventArgs(false, -1, string.Concat("Maximum number of Heartbeat timeouts occurred. Closing connection.")));
+                                    SendDisconnectEvent(new ActiveCNXConnectionEventArgs(false, -1, "Maximum number of Heartbeat timeouts occurred. Closing connection."));
 						            m_iHeartbeatTimeoutsCounter = 0;
 						        }
 						    }
@@ -339,7 +339,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 
 						for (int i = 0; i < m_RepeatDigitalList.Count && m_boolConnected; i++)
 						{
-							((RepeatJoin)m_RepeatDigitalList[i]).m_iTime += 250;;
+							((RepeatJoin)m_RepeatDigitalList[i]).m_iTime += 250;
 							if (((RepeatJoin)m_RepeatDigitalList[i]).m_iTime % HeartbeatInterval == 0)
 							{
 								SendRD (((RepeatJoin)m_RepeatDigitalList[i]).m_iSlot, ((RepeatJoin)m_RepeatDigitalList[i]).m_iJoin, true);
@@ -673,7 +673,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 						if (!m_boolReceiveInitiated && m_SecureSocket != null && m_SecureSocket.Connected)
 						{
 							m_boolReceiveInitiated = true;
-							if(m_iCount >= 2048)
+							if(m_iCount >= BUFFER_SIZE)
 							{
 								SendErrorEvent(new ActiveCNXErrorEventArgs(-999, "OnDataSent: m_iCount >= Buffer Size"));
 							}
@@ -900,7 +900,6 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
             if (!m_boolConnected)
 		    {
                 m_lIPID = (m_DataBuffer[7] * 256) + m_DataBuffer[8];
-		        _ = m_DataBuffer[9];
                 m_MftID = "Crestron";
                 m_ModelID = "AM-100";
                 m_MACAddress = "00125F0DCE4A";
@@ -951,7 +950,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 								m_Timer.Stop ();
 							}
 							
-							m_Timer = new System.Timers.Timer (500);
+							m_Timer = new System.Timers.Timer (HeartbeatInterval);
 							m_Timer.Start ();
 							m_Timer.Elapsed += Timer_Tick;
 						}
@@ -974,7 +973,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 					m_boolSupportsExtendedLength = (iMaxBufferSize > 256);
 
 				}
-				m_lHandle = Convert.ToInt32 (m_DataBuffer [3]) * 256 + Convert.ToInt32 (m_DataBuffer [4]);
+				m_lHandle = m_DataBuffer [3] * 256 + m_DataBuffer [4];
 				SendTraceEvent(string.Format("Connection Response Packet handle: {0}", m_lHandle));
 				if ((bConnectionResponseMode & CRMODE_TEMPORARY_ACTIVATION) != 0)
 				{
@@ -1035,7 +1034,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 		    SendTraceEvent(string.Format("{0} - Processing Disconnect Packet", new StackFrame().GetMethod()));
 			//Send the disconnect response back
 			CreateDisconnectResponsePacket();
-			m_lHandle = Convert.ToInt32 (m_DataBuffer [3]) * 256 + Convert.ToInt32 (m_DataBuffer [4]);
+			m_lHandle = m_DataBuffer [3] * 256 + m_DataBuffer [4];
 			SendTraceEvent(string.Format("Disconnect Packet handle: {0}", m_lHandle));
 			//Parse the packet
 			iDataSize = (m_DataBuffer [1] * 256) + m_DataBuffer [2] + 3;
@@ -1077,7 +1076,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 		{
 		    int iDataSize = 0;
 		    SendTraceEvent(string.Format("{0} - Processing Disconnect Response Packet", new StackFrame().GetMethod()));
-			m_lHandle = Convert.ToInt32 (m_DataBuffer [3]) * 256 + Convert.ToInt32 (m_DataBuffer [4]);
+			m_lHandle = m_DataBuffer [3] * 256 + m_DataBuffer [4];
 			SendTraceEvent(string.Format("Disconnect Response Packet handle: {0}", m_lHandle));
 			iDataSize = (m_DataBuffer [1] * 256) + m_DataBuffer [2] + 3;
 			string strReason = "";
@@ -1112,7 +1111,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
             SendTraceEvent(string.Format("{0} - Processing Data Packet", new StackFrame().GetMethod()));
 
 			int iDataSize = 0;
-			m_lHandle = Convert.ToInt32 (m_DataBuffer [3]) * 256 + Convert.ToInt32 (m_DataBuffer [4]);
+			m_lHandle = m_DataBuffer [3] * 256 + m_DataBuffer [4];
 			SendTraceEvent(string.Format("Data Packet handle: {0}", m_lHandle));
 			iDataSize = (m_DataBuffer [1] * 256) + m_DataBuffer [2] + 3;
 			if (m_DataBuffer [5] > 0)
@@ -1319,7 +1318,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 		    int iDataSize = 0;
 			SendTraceEvent(string.Format("{0} - Processing Buffer Threshold Packet", new StackFrame().GetMethod()));
 
-			m_lHandle = Convert.ToInt32 (m_DataBuffer [3]) * 256 + Convert.ToInt32 (m_DataBuffer [4]);
+			m_lHandle = m_DataBuffer [3] * 256 + m_DataBuffer [4];
 			SendTraceEvent(string.Format("Buffer Threshold packet handle: {0}", m_lHandle));
 			iDataSize = (m_DataBuffer [1] * 256) + m_DataBuffer [2] + 3;
 			string strError = "";
@@ -1352,7 +1351,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 		{
             SendTraceEvent(string.Format("{0} - Processing Buffer Size Request Packet", new StackFrame().GetMethod()));
 
-			m_lHandle = Convert.ToInt32 (m_DataBuffer [3]) * 256 + Convert.ToInt32 (m_DataBuffer [4]);
+			m_lHandle = m_DataBuffer [3] * 256 + m_DataBuffer [4];
 			SendTraceEvent(string.Format("Buffer Size Request packet handle: {0}", m_lHandle));
 			int iDataSize = (m_DataBuffer [1] * 256) + m_DataBuffer [2] + 3;
 
@@ -1366,7 +1365,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 		{
 		    int iDataSize = 0;
 		    SendTraceEvent(string.Format("{0} - Processing Authentication Response Packet", new StackFrame().GetMethod()));
-			m_lHandle = Convert.ToInt32 (m_DataBuffer [3]) * 256 + Convert.ToInt32 (m_DataBuffer [4]);
+			m_lHandle = m_DataBuffer [3] * 256 + m_DataBuffer [4];
 			SendTraceEvent(string.Format("Authentication Response Packet handle: {0}", m_lHandle));
 			iDataSize = (m_DataBuffer [1] * 256) + m_DataBuffer [2] + 3;
 
@@ -1389,7 +1388,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 		private int ProcessHeartbeatRequestPacket ()
 		{
 			SendTraceEvent(string.Format("{0} - Processing Heartbeat Request Packet", new StackFrame().GetMethod()));
-			m_lHandle = Convert.ToInt32 (m_DataBuffer [3]) * 256 + Convert.ToInt32 (m_DataBuffer [4]);
+			m_lHandle = m_DataBuffer [3] * 256 + m_DataBuffer [4];
 			SendTraceEvent(string.Format("Heartbeat Request Packet handle: {0}", m_lHandle));
 			int iDataSize = (m_DataBuffer [1] * 256) + m_DataBuffer [2] + 3;
 
@@ -1403,7 +1402,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 		private int ProcessHeartbeatResponsePacket ()
 		{
 			SendTraceEvent(string.Format("{0} - Processing Heartbeat Response Packet", new StackFrame().GetMethod()));
-			m_lHandle = Convert.ToInt32 (m_DataBuffer [3]) * 256 + Convert.ToInt32 (m_DataBuffer [4]);
+			m_lHandle = m_DataBuffer [3] * 256 + m_DataBuffer [4];
 			SendTraceEvent(string.Format("Heartbeat Response Packet handle: {0}", m_lHandle));
 			int iDataSize = (m_DataBuffer [1] * 256) + m_DataBuffer [2] + 3;
 
@@ -1467,7 +1466,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
             SendTraceEvent(string.Format("{0} - Processing Extended Length Cresnet Packet", new StackFrame().GetMethod()));
 
 			StringBuilder strbSlot = new StringBuilder ();
-			m_lHandle = Convert.ToInt32 (m_DataBuffer [3]) * 256 + Convert.ToInt32 (m_DataBuffer [4]);
+			m_lHandle = m_DataBuffer [3] * 256 + m_DataBuffer [4];
 			SendTraceEvent(string.Format("Extended Length Cresnet Packet handle: {0}", m_lHandle));
 			iDataSize = (m_DataBuffer [1] * 256) + m_DataBuffer [2] + 3;
 
@@ -1718,7 +1717,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 					{
 						byte[] bDisconnect = new byte [6];
 
-						bDisconnect [0] = 0x03;	// Disconnect Packet
+						bDisconnect [0] = (byte)CIPPacketType.CIP_Disconnect;	// Disconnect Packet
 						bDisconnect [1] = 0x00;	// High order length bit
 						bDisconnect [2] = 0x03;	// Low order length bit - not including the first 3 bytes
 						bDisconnect [3] = (byte)(m_lHandle / 0x0100);	// High order handle bit
@@ -1731,7 +1730,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 					{
 						byte[] bDisconnect = new byte [5];
 
-						bDisconnect [0] = 0x03;	// Disconnect Packet
+						bDisconnect [0] = (byte)CIPPacketType.CIP_Disconnect;	// Disconnect Packet
 						bDisconnect [1] = 0x00;	// High order length bit
 						bDisconnect [2] = 0x02;	// Low order length bit - not including the first 3 bytes
 						bDisconnect [3] = (byte)(m_lHandle / 0x0100);	// High order handle bit
@@ -1876,10 +1875,10 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 			lock (m_lockObject)
 			{
 				byte[] bProgramReady = new byte [4];
-				bProgramReady [0] = 0x0f;
+				bProgramReady [0] = (byte)CIPPacketType.CIP_ProgramReady;
 				bProgramReady [1] = 0x00;
 				bProgramReady [2] = 0x01;
-				bProgramReady [3] = 0x02;
+				bProgramReady [3] = (byte)ProgReadyStatus.CIP_PROGRAM_START;
 				m_SecureSocket.BeginSend (bProgramReady, 0, bProgramReady.Length,
 										 SocketFlags.None, new AsyncCallback(OnDataSent), null);
 			}
@@ -2297,7 +2296,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 							byte bySendLevel;
 							byte bySendLevelUnicode = (byte) (m_boolSupportsUnicode ? 0x04 : 0x00);
 							byte bySendLevelNumChunks = (byte) (boolIsFirstPass ? 0x01 : 0x00);
-							byte bySendLevelIsEndOfData = (byte) (ByteArray.Length > iSubtract ? (byte) 0x00 : (byte)0x02);
+							byte bySendLevelIsEndOfData = (byte) (ByteArray.Length > iSubtract ? 0x00 : 0x02);
 							bySendLevel = (byte) (bySendLevelUnicode + bySendLevelNumChunks + bySendLevelIsEndOfData);
 							bSerialData [10 + iJoinOffset] = bySendLevel;
 
@@ -2472,7 +2471,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 									byte bySendLevel;
 									byte bySendLevelUnicode = (byte) (m_boolSupportsUnicode ? 0x04 : 0x00);
 									byte bySendLevelNumChunks = (byte) (boolIsFirstPass ? 0x01 : 0x00);
-									byte bySendLevelIsEndOfData = (byte) (ByteArray.Length > iSubtract ? (byte) 0x00 : (byte)0x02);
+									byte bySendLevelIsEndOfData = (byte) (ByteArray.Length > iSubtract ? 0x00 : 0x02);
 									bySendLevel = (byte) (bySendLevelUnicode + bySendLevelNumChunks + bySendLevelIsEndOfData);
 									bSerialData [10 + iJoin2] = bySendLevel;
 								}
@@ -2717,7 +2716,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 			byte bFlags = 0x02;
 			m_boolSupportsHeartBeat = true;
             
-            bCreateConnect[5] = (response == (byte)ConnectionResponseErrorCodes.CNX_ACCEPTED) ? (byte)ConnectionResponseErrorCodes.CNX_ACCEPTED : (byte)response;
+            bCreateConnect[5] = response;
             bCreateConnect[6] = (byte)(((m_iMaxLength == 4096) ? CONNECTRESPONSE_FLAG_SERIALSIZE_4096 : 0) +
 				((m_iMaxLength == BUFFER_SIZE) ? CONNECTRESPONSE_FLAG_SERIALSIZE_2048 : 0) +
 				((m_iMaxLength == 1024) ? CONNECTRESPONSE_FLAG_SERIALSIZE_1024 : 0) +
@@ -2751,7 +2750,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 							
 							SendTraceEvent("Instantiating heartbeat timer");
 
-							m_Timer = new System.Timers.Timer (500);
+							m_Timer = new System.Timers.Timer (HeartbeatInterval);
 							m_Timer.Start ();
 							m_Timer.Elapsed += Timer_Tick;
 						}
@@ -2808,7 +2807,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 		        }
 		        else
 		        {
-		            SendTraceEvent(string.Format("Disconnect Response packet could not be sent because the socket was closed."));
+		            SendTraceEvent("Disconnect Response packet could not be sent because the socket was closed.");
 		        }
 		    }
 		    catch(Exception)
@@ -2837,7 +2836,7 @@ namespace Crestron.DeviceDrivers.SDK.Transports.Cip.ActiveCNX
 		    byte[] bCreateConnect = new byte [14];
 
 			byte[] bIPAddress = m_IPAddress.GetAddressBytes();
-			bCreateConnect [0] = 0x01;	// Connect Packet
+			bCreateConnect [0] = (byte)CIPPacketType.CIP_Connect;	// Connect Packet
 			bCreateConnect [1] = 0x00;
 			bCreateConnect [2] = 0x0b;
 			bCreateConnect [3] = bIPAddress[0];
