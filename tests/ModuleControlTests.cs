@@ -8,7 +8,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 
-public class ModuleJobTests
+public class ModuleControlTests
 {
     /// <summary>Each "INPUT|COMMAND": the push sends the command, the release the driver's release.</summary>
     static ModuleSession PushesSend(params string[] keys)
