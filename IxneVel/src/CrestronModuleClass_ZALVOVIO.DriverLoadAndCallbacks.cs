@@ -237,7 +237,7 @@ public void BASICINFORMATIONCALLBACK (  SimplSharpString SDKVERSIONS , SimplShar
         __context__.SourceCodeLine = 1343;
         GUID  .UpdateValue ( GUIDS  .ToString ( )  ) ; 
         __context__.SourceCodeLine = 1344;
-        SUPPORTSFEEDBACK.Value = (ushort) ( SUPPORTSFEEDBACKS ) ; 
+        SUPPORTSFEEDBACK.Value = SUPPORTSFEEDBACKS ; 
         __context__.SourceCodeLine = 1346;
         CURRINDEX = (ushort) (0) ; 
         __context__.SourceCodeLine = 1347;
@@ -296,7 +296,7 @@ public void BASICINFORMATIONCALLBACK (  SimplSharpString SDKVERSIONS , SimplShar
             } 
         
         __context__.SourceCodeLine = 1373;
-        USERATTRIBUTENUMITEMSPERPAGE.Value = (ushort) ( CURRINDEX ) ; 
+        USERATTRIBUTENUMITEMSPERPAGE.Value = CURRINDEX ; 
         __context__.SourceCodeLine = 1376;
         // Page count is the count divided by 10, rounded up, never less than 1. For example, 23
         // gives 2 remainder 3, so 3 pages; 20 gives 2 pages; 0 to 9 give 1 page.
@@ -318,7 +318,7 @@ public void BASICINFORMATIONCALLBACK (  SimplSharpString SDKVERSIONS , SimplShar
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue  ( ( Functions.BoolToInt (NUMBEROFPAGES > 0))  ) && Functions.TestForTrue  ( ( Functions.BoolToInt (REMAINDER == 0))  ) ))  ) ) 
                 { 
                 __context__.SourceCodeLine = 1385;
-                NUMBEROFPAGES = (ushort) ( NUMBEROFPAGES ) ; 
+                NUMBEROFPAGES = NUMBEROFPAGES ; 
                 } 
             
             else 
@@ -332,7 +332,7 @@ public void BASICINFORMATIONCALLBACK (  SimplSharpString SDKVERSIONS , SimplShar
             } 
         
         __context__.SourceCodeLine = 1391;
-        USERATTRIBUTENUMPAGES.Value = (ushort) ( NUMBEROFPAGES ) ; 
+        USERATTRIBUTENUMPAGES.Value = NUMBEROFPAGES ; 
         
         
     }
@@ -422,9 +422,9 @@ public void BASICCONNECTIONSUPPORTSCALLBACK (  ushort SUPPORTSDISCONNECTS , usho
     {
         SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
         __context__.SourceCodeLine = 1416;
-        SUPPORTSDISCONNECT.Value = (ushort) ( SUPPORTSDISCONNECTS ) ; 
+        SUPPORTSDISCONNECT.Value = SUPPORTSDISCONNECTS ; 
         __context__.SourceCodeLine = 1417;
-        SUPPORTSRECONNECT.Value = (ushort) ( SUPPORTSRECONNECTS ) ; 
+        SUPPORTSRECONNECT.Value = SUPPORTSRECONNECTS ; 
         
         
     }
@@ -500,11 +500,11 @@ public void DRIVERLOADEDCB (  ushort DRIVERLOADEDS , ushort CURRENTPORTS , ushor
     {
         SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
         __context__.SourceCodeLine = 1442;
-        DRIVERLOADED.Value = (ushort) ( DRIVERLOADEDS ) ; 
+        DRIVERLOADED.Value = DRIVERLOADEDS ; 
         __context__.SourceCodeLine = 1443;
-        CURRENTPORT.Value = (ushort) ( CURRENTPORTS ) ; 
+        CURRENTPORT.Value = CURRENTPORTS ; 
         __context__.SourceCodeLine = 1444;
-        REBOOTREQUIRED.Value = (ushort) ( REBOOTREQUIREDS ) ; 
+        REBOOTREQUIRED.Value = REBOOTREQUIREDS ; 
         
         
     }
@@ -523,11 +523,11 @@ public void DRIVERAUTHSUPPORTSCALLBACK (  ushort SUPPORTSUSERNM , ushort SUPPORT
     {
         SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
         __context__.SourceCodeLine = 1449;
-        SUPPORTSUSERNAME.Value = (ushort) ( SUPPORTSUSERNM ) ; 
+        SUPPORTSUSERNAME.Value = SUPPORTSUSERNM ; 
         __context__.SourceCodeLine = 1450;
-        SUPPORTSPASSWORD.Value = (ushort) ( SUPPORTSPASSWRD ) ; 
+        SUPPORTSPASSWORD.Value = SUPPORTSPASSWRD ; 
         __context__.SourceCodeLine = 1451;
-        AUTHENTICATIONISREQUIRED.Value = (ushort) ( SUPPORTSISREQUIRED ) ; 
+        AUTHENTICATIONISREQUIRED.Value = SUPPORTSISREQUIRED ; 
         
         
     }
@@ -545,7 +545,7 @@ public void DRIVERAUTHUPDATECALLBACK (  ushort AUTHSTATUS )
     {
         SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
         __context__.SourceCodeLine = 1456;
-        AUTHENTICATIONSTATUS.Value = (ushort) ( AUTHSTATUS ) ; 
+        AUTHENTICATIONSTATUS.Value = AUTHSTATUS ; 
         
         
     }
@@ -564,19 +564,19 @@ public void CABLEBOXSTATUSCALLBACK (  ushort POWERS , ushort WARMINGUPS , ushort
     {
         SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
         __context__.SourceCodeLine = 1462;
-        POWER_F.Value = (ushort) ( POWERS ) ; 
+        POWER_F.Value = POWERS ; 
         __context__.SourceCodeLine = 1463;
-        WARMINGUP.Value = (ushort) ( WARMINGUPS ) ; 
+        WARMINGUP.Value = WARMINGUPS ; 
         __context__.SourceCodeLine = 1464;
-        COOLINGDOWN.Value = (ushort) ( COOLINGDOWNS ) ; 
+        COOLINGDOWN.Value = COOLINGDOWNS ; 
         __context__.SourceCodeLine = 1465;
-        MUTE_F.Value = (ushort) ( MUTEDS ) ; 
+        MUTE_F.Value = MUTEDS ; 
         __context__.SourceCodeLine = 1466;
-        VOLUME_F.Value = (ushort) ( VOLUMES ) ; 
+        VOLUME_F.Value = VOLUMES ; 
         __context__.SourceCodeLine = 1467;
         CHANNEL_F  .UpdateValue ( CHANNELS  .ToString ( )  ) ; 
         __context__.SourceCodeLine = 1468;
-        CONNECTION_F.Value = (ushort) ( CONNECTEDS ) ; 
+        CONNECTION_F.Value = CONNECTEDS ; 
         
         
     }
@@ -594,33 +594,33 @@ public void POWERSUPPORTSCALLBACK (  ushort SUPPORTSDISCRETEPOWERS , ushort SUPP
     {
         SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
         __context__.SourceCodeLine = 1473;
-        SUPPORTSDISCRETEPOWER.Value = (ushort) ( SUPPORTSDISCRETEPOWERS ) ; 
+        SUPPORTSDISCRETEPOWER.Value = SUPPORTSDISCRETEPOWERS ; 
         __context__.SourceCodeLine = 1474;
-        SUPPORTSTOGGLEPOWER.Value = (ushort) ( SUPPORTSTOGGLEPOWERS ) ; 
+        SUPPORTSTOGGLEPOWER.Value = SUPPORTSTOGGLEPOWERS ; 
         __context__.SourceCodeLine = 1475;
-        SUPPORTSPOWER_F.Value = (ushort) ( SUPPORTSPOWERFEEDBACKS ) ; 
+        SUPPORTSPOWER_F.Value = SUPPORTSPOWERFEEDBACKS ; 
         __context__.SourceCodeLine = 1476;
-        SUPPORTSWARMUPTIME.Value = (ushort) ( SUPPORTSWARMUPTIMES ) ; 
+        SUPPORTSWARMUPTIME.Value = SUPPORTSWARMUPTIMES ; 
         __context__.SourceCodeLine = 1477;
-        SUPPORTSCOOLDOWNTIME.Value = (ushort) ( SUPPORTSCOOLDOWNTIMES ) ; 
+        SUPPORTSCOOLDOWNTIME.Value = SUPPORTSCOOLDOWNTIMES ; 
         __context__.SourceCodeLine = 1478;
-        WARMUPTIME_F.Value = (ushort) ( WARMUPTIMEI ) ; 
+        WARMUPTIME_F.Value = WARMUPTIMEI ; 
         __context__.SourceCodeLine = 1479;
-        COOLDOWNTIME_F.Value = (ushort) ( COOLDOWNTIMEI ) ; 
+        COOLDOWNTIME_F.Value = COOLDOWNTIMEI ; 
         __context__.SourceCodeLine = 1481;
         // A minimum is captured only while it is 0. The first non-zero value after INITIALIZE
         // sticks, and a reported 0 leaves it open for a later report.
         if ( Functions.TestForTrue  ( ( Functions.BoolToInt (_MINWARMUPTIME == 0))  ) ) 
             { 
             __context__.SourceCodeLine = 1483;
-            _MINWARMUPTIME = (ushort) ( WARMUPTIMEI ) ; 
+            _MINWARMUPTIME = WARMUPTIMEI ; 
             } 
         
         __context__.SourceCodeLine = 1486;
         if ( Functions.TestForTrue  ( ( Functions.BoolToInt (_MINCOOLDOWNTIME == 0))  ) ) 
             { 
             __context__.SourceCodeLine = 1488;
-            _MINCOOLDOWNTIME = (ushort) ( COOLDOWNTIMEI ) ; 
+            _MINCOOLDOWNTIME = COOLDOWNTIMEI ; 
             } 
         
         
@@ -639,17 +639,17 @@ public void VOLUMESUPPORTSCALLBACK (  ushort SUPPORTSVOLUMEFEEDBACKS , ushort SU
     {
         SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
         __context__.SourceCodeLine = 1494;
-        SUPPORTSVOLUME_F.Value = (ushort) ( SUPPORTSVOLUMEFEEDBACKS ) ; 
+        SUPPORTSVOLUME_F.Value = SUPPORTSVOLUMEFEEDBACKS ; 
         __context__.SourceCodeLine = 1495;
-        SUPPORTSMUTE_F.Value = (ushort) ( SUPPORTSMUTEFEEDBACKS ) ; 
+        SUPPORTSMUTE_F.Value = SUPPORTSMUTEFEEDBACKS ; 
         __context__.SourceCodeLine = 1496;
-        SUPPORTSDISCRETEMUTE.Value = (ushort) ( SUPPORTSDISCRETEMUTES ) ; 
+        SUPPORTSDISCRETEMUTE.Value = SUPPORTSDISCRETEMUTES ; 
         __context__.SourceCodeLine = 1497;
-        SUPPORTSMUTE.Value = (ushort) ( SUPPORTSMUTES ) ; 
+        SUPPORTSMUTE.Value = SUPPORTSMUTES ; 
         __context__.SourceCodeLine = 1498;
-        SUPPORTSSETVOLUME.Value = (ushort) ( SUPPORTSSETVOLUMES ) ; 
+        SUPPORTSSETVOLUME.Value = SUPPORTSSETVOLUMES ; 
         __context__.SourceCodeLine = 1499;
-        SUPPORTSCHANGEVOLUME.Value = (ushort) ( SUPPORTSCHANGEVOLUMES ) ; 
+        SUPPORTSCHANGEVOLUME.Value = SUPPORTSCHANGEVOLUMES ; 
         
         
     }

@@ -1415,7 +1415,7 @@ private object USERATTRIBUTE_SENDITIN_OnPush_159 ( object __EventInfo__ )
         if ( Functions.TestForTrue  ( ( Functions.BoolToInt (USERATTRIBUTE_DATATYPE[ I ] .Value == USERATTRIBUTE_DATATYPE_ANALOG))  ) ) 
             { 
             __context__.SourceCodeLine = 1135;
-            SIMPLSHARPCOMPONENT . SimplSetUserAttributeNumber ( (ushort)( INDEX ) , (ushort)( USERATTRIBUTE_ANALOGVALUE[ I ] .UshortValue ) ) ; 
+            SIMPLSHARPCOMPONENT . SimplSetUserAttributeNumber ( INDEX , (ushort)( USERATTRIBUTE_ANALOGVALUE[ I ] .UshortValue ) ) ; 
             } 
         
         else 
@@ -1424,13 +1424,13 @@ private object USERATTRIBUTE_SENDITIN_OnPush_159 ( object __EventInfo__ )
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt (USERATTRIBUTE_DATATYPE[ I ] .Value == USERATTRIBUTE_DATATYPE_DIGITAL))  ) ) 
                 { 
                 __context__.SourceCodeLine = 1139;
-                SIMPLSHARPCOMPONENT . SimplSetUserAttributeBoolean ( (ushort)( INDEX ) , (ushort)( USERATTRIBUTE_DIGITALVALUE[ I ] .Value ) ) ; 
+                SIMPLSHARPCOMPONENT . SimplSetUserAttributeBoolean ( INDEX , (ushort)( USERATTRIBUTE_DIGITALVALUE[ I ] .Value ) ) ; 
                 } 
             
             else 
                 {
                 __context__.SourceCodeLine = 1143;
-                SIMPLSHARPCOMPONENT . SimplSetUserAttributeString ( (ushort)( INDEX ) , USERATTRIBUTE_STRINGVALUE[ I ] .ToString ( ) ) ; 
+                SIMPLSHARPCOMPONENT . SimplSetUserAttributeString ( INDEX , USERATTRIBUTE_STRINGVALUE[ I ] .ToString ( ) ) ; 
                 } 
             
             } 
@@ -1542,7 +1542,7 @@ private void USERATTRIBUTESHOWPAGE ( SplusExecutionContext __context__ , ushort 
         } 
     
     __context__.SourceCodeLine = 1183;
-    USERATTRIBUTESCURRENTPAGENUM.Value = (ushort) ( PAGE ) ; 
+    USERATTRIBUTESCURRENTPAGENUM.Value = PAGE ; 
     
     }
 

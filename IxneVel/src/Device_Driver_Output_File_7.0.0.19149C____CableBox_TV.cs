@@ -34,7 +34,7 @@ namespace IxneVel
     {
         /// <summary>
         /// Every *SUPPORTSCALLBACK copies its driver flags one-to-one onto the matching output
-        /// signals. Each argument is already a ushort, so the casts do not change any value.
+        /// signals.
         /// </summary>
         public void NAVIGATIONSUPPORTSCALLBACK ( ushort ARROWKEYSS , ushort KEYPADNUMBERS , ushort KEYPADPOUNDS , ushort KEYPADASTERISKS , ushort KEYPADBACKSPACES , ushort DASHS , ushort PERIODS , ushort SELECTS , ushort CLEARS , ushort EXITS , ushort HOMES , ushort MENUS ) 
             { 
@@ -43,29 +43,29 @@ namespace IxneVel
                 SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
                 
                 __context__.SourceCodeLine = 1504;
-                SUPPORTSARROWKEYS  .Value = (ushort) (ARROWKEYSS) ; 
+                SUPPORTSARROWKEYS  .Value = ARROWKEYSS ; 
                 __context__.SourceCodeLine = 1505;
-                SUPPORTSKEYPADNUMBER  .Value = (ushort) (KEYPADNUMBERS) ; 
+                SUPPORTSKEYPADNUMBER  .Value = KEYPADNUMBERS ; 
                 __context__.SourceCodeLine = 1506;
-                SUPPORTSKEYPADPOUND  .Value = (ushort) (KEYPADPOUNDS) ; 
+                SUPPORTSKEYPADPOUND  .Value = KEYPADPOUNDS ; 
                 __context__.SourceCodeLine = 1507;
-                SUPPORTSKEYPADASTERISK  .Value = (ushort) (KEYPADASTERISKS) ; 
+                SUPPORTSKEYPADASTERISK  .Value = KEYPADASTERISKS ; 
                 __context__.SourceCodeLine = 1508;
-                SUPPORTSKEYPADBACKSPACE  .Value = (ushort) (KEYPADBACKSPACES) ; 
+                SUPPORTSKEYPADBACKSPACE  .Value = KEYPADBACKSPACES ; 
                 __context__.SourceCodeLine = 1509;
-                SUPPORTSDASH  .Value = (ushort) (DASHS) ; 
+                SUPPORTSDASH  .Value = DASHS ; 
                 __context__.SourceCodeLine = 1510;
-                SUPPORTSPERIOD  .Value = (ushort) (PERIODS) ; 
+                SUPPORTSPERIOD  .Value = PERIODS ; 
                 __context__.SourceCodeLine = 1512;
-                SUPPORTSSELECT  .Value = (ushort) (SELECTS) ; 
+                SUPPORTSSELECT  .Value = SELECTS ; 
                 __context__.SourceCodeLine = 1513;
-                SUPPORTSCLEAR  .Value = (ushort) (CLEARS) ; 
+                SUPPORTSCLEAR  .Value = CLEARS ; 
                 __context__.SourceCodeLine = 1514;
-                SUPPORTSEXIT  .Value = (ushort) (EXITS) ; 
+                SUPPORTSEXIT  .Value = EXITS ; 
                 __context__.SourceCodeLine = 1515;
-                SUPPORTSHOME  .Value = (ushort) (HOMES) ; 
+                SUPPORTSHOME  .Value = HOMES ; 
                 __context__.SourceCodeLine = 1516;
-                SUPPORTSMENU  .Value = (ushort) (MENUS) ; 
+                SUPPORTSMENU  .Value = MENUS ; 
                 __context__.SourceCodeLine = 1518;
                 // The arrow directions are not passed as arguments. They are read from
                 // SimplArrowDirectionsSupported in the order up, down, left, right, so that array
@@ -100,13 +100,13 @@ namespace IxneVel
                 SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
                 
                 __context__.SourceCodeLine = 1531;
-                SUPPORTSDVR  .Value = (ushort) (DVRCOMMANDS) ; 
+                SUPPORTSDVR  .Value = DVRCOMMANDS ; 
                 __context__.SourceCodeLine = 1532;
-                SUPPORTSLIVE  .Value = (ushort) (LIVES) ; 
+                SUPPORTSLIVE  .Value = LIVES ; 
                 __context__.SourceCodeLine = 1533;
-                SUPPORTSRECORD  .Value = (ushort) (RECORDS) ; 
+                SUPPORTSRECORD  .Value = RECORDS ; 
                 __context__.SourceCodeLine = 1534;
-                SUPPORTSSPEEDSLOW  .Value = (ushort) (SPEEDSLOWS) ; 
+                SUPPORTSSPEEDSLOW  .Value = SPEEDSLOWS ; 
                 
                 
                 }
@@ -121,25 +121,25 @@ namespace IxneVel
                 SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
                 
                 __context__.SourceCodeLine = 1539;
-                SUPPORTSFORWARDSCAN  .Value = (ushort) (FORWARDSCANS) ; 
+                SUPPORTSFORWARDSCAN  .Value = FORWARDSCANS ; 
                 __context__.SourceCodeLine = 1540;
-                SUPPORTSREVERSESCAN  .Value = (ushort) (REVERSESCANS) ; 
+                SUPPORTSREVERSESCAN  .Value = REVERSESCANS ; 
                 __context__.SourceCodeLine = 1541;
-                SUPPORTSPLAY  .Value = (ushort) (PLAYS) ; 
+                SUPPORTSPLAY  .Value = PLAYS ; 
                 __context__.SourceCodeLine = 1542;
-                SUPPORTSPAUSE  .Value = (ushort) (PAUSES) ; 
+                SUPPORTSPAUSE  .Value = PAUSES ; 
                 __context__.SourceCodeLine = 1543;
-                SUPPORTSSTOP  .Value = (ushort) (STOPS) ; 
+                SUPPORTSSTOP  .Value = STOPS ; 
                 __context__.SourceCodeLine = 1544;
-                SUPPORTSFORWARDSKIP  .Value = (ushort) (FORWARKSKIPS) ; 
+                SUPPORTSFORWARDSKIP  .Value = FORWARKSKIPS ; 
                 __context__.SourceCodeLine = 1545;
-                SUPPORTSREVERSESKIP  .Value = (ushort) (REVERSESKIPS) ; 
+                SUPPORTSREVERSESKIP  .Value = REVERSESKIPS ; 
                 __context__.SourceCodeLine = 1546;
-                SUPPORTSREPEAT  .Value = (ushort) (REPEATS) ; 
+                SUPPORTSREPEAT  .Value = REPEATS ; 
                 __context__.SourceCodeLine = 1547;
-                SUPPORTSRETURNCOMMAND  .Value = (ushort) (RETURNCOMMANDS) ; 
+                SUPPORTSRETURNCOMMAND  .Value = RETURNCOMMANDS ; 
                 __context__.SourceCodeLine = 1548;
-                SUPPORTSBACK  .Value = (ushort) (BACKS) ; 
+                SUPPORTSBACK  .Value = BACKS ; 
                 
                 
                 }
@@ -154,17 +154,17 @@ namespace IxneVel
                 SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
                 
                 __context__.SourceCodeLine = 1553;
-                SUPPORTSCHANNELFEEDBACK  .Value = (ushort) (CHANNELFEEDBACKS) ; 
+                SUPPORTSCHANNELFEEDBACK  .Value = CHANNELFEEDBACKS ; 
                 __context__.SourceCodeLine = 1554;
-                SUPPORTSCHANGECHANNEL  .Value = (ushort) (CHANGECHANNELS) ; 
+                SUPPORTSCHANGECHANNEL  .Value = CHANGECHANNELS ; 
                 __context__.SourceCodeLine = 1555;
-                SUPPORTSSETCHANNEL  .Value = (ushort) (SETCHANNELS) ; 
+                SUPPORTSSETCHANNEL  .Value = SETCHANNELS ; 
                 __context__.SourceCodeLine = 1556;
-                SUPPORTSGUIDE  .Value = (ushort) (GUIDES) ; 
+                SUPPORTSGUIDE  .Value = GUIDES ; 
                 __context__.SourceCodeLine = 1557;
-                SUPPORTSPAGECHANGE  .Value = (ushort) (PAGECHANGES) ; 
+                SUPPORTSPAGECHANGE  .Value = PAGECHANGES ; 
                 __context__.SourceCodeLine = 1558;
-                SUPPORTSENTER  .Value = (ushort) (ENTERS) ; 
+                SUPPORTSENTER  .Value = ENTERS ; 
                 
                 
                 }
@@ -179,17 +179,17 @@ namespace IxneVel
                 SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
                 
                 __context__.SourceCodeLine = 1563;
-                SUPPORTSFAVORITE  .Value = (ushort) (FAVORITES) ; 
+                SUPPORTSFAVORITE  .Value = FAVORITES ; 
                 __context__.SourceCodeLine = 1564;
-                SUPPORTSINFO  .Value = (ushort) (INFOS) ; 
+                SUPPORTSINFO  .Value = INFOS ; 
                 __context__.SourceCodeLine = 1565;
-                SUPPORTSLAST  .Value = (ushort) (LASTS) ; 
+                SUPPORTSLAST  .Value = LASTS ; 
                 __context__.SourceCodeLine = 1566;
-                SUPPORTSREPLAY  .Value = (ushort) (REPLAYS) ; 
+                SUPPORTSREPLAY  .Value = REPLAYS ; 
                 __context__.SourceCodeLine = 1567;
-                SUPPORTSTHUMBSUP  .Value = (ushort) (THUMBSUPS) ; 
+                SUPPORTSTHUMBSUP  .Value = THUMBSUPS ; 
                 __context__.SourceCodeLine = 1568;
-                SUPPORTSTHUMBSDOWN  .Value = (ushort) (THUMBSDOWNS) ; 
+                SUPPORTSTHUMBSDOWN  .Value = THUMBSDOWNS ; 
                 __context__.SourceCodeLine = 1570;
                 // The letter keys A to D are read from SimplLetterKeysSupported, indexes 0 to 3,
                 // so that array needs at least four entries.
@@ -214,7 +214,7 @@ namespace IxneVel
                 SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
                 
                 __context__.SourceCodeLine = 1578;
-                SUPPORTSPLAYPAUSE  .Value = (ushort) (PLAYPAUSES) ; 
+                SUPPORTSPLAYPAUSE  .Value = PLAYPAUSES ; 
                 
                 
                 }
@@ -229,7 +229,7 @@ namespace IxneVel
                 SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
                 
                 __context__.SourceCodeLine = 1583;
-                SUPPORTSOPTIONS  .Value = (ushort) (OPTIONSS) ; 
+                SUPPORTSOPTIONS  .Value = OPTIONSS ; 
                 
                 
                 }
@@ -336,7 +336,7 @@ namespace IxneVel
                 { 
                 SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
                 __context__.SourceCodeLine = 1626;
-                CLOUDISREGISTERED  .Value = (ushort) (BOOLISREGISTERED) ; 
+                CLOUDISREGISTERED  .Value = BOOLISREGISTERED ; 
                 __context__.SourceCodeLine = 1628;
                 // When registered the message is always the fixed text "Registered", and the
                 // driver's string is ignored. Only a value of exactly 1 counts here, while
@@ -366,7 +366,7 @@ namespace IxneVel
                 SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
                 
                 __context__.SourceCodeLine = 1640;
-                SUPPORTSONDEMAND  .Value = (ushort) (ONDMD) ; 
+                SUPPORTSONDEMAND  .Value = ONDMD ; 
                 
                 
                 }
